@@ -92,9 +92,8 @@ public class CollisionTriggering_Script : MonoBehaviour {
 			Stunt_Point_One = gameObject.transform.GetChild (0).gameObject;
 			Stunt_Point_Two = gameObject.transform.GetChild (1).gameObject;
 			Stunt_Point_Three = gameObject.transform.GetChild (2).gameObject;
-			// Unlike Camera_Increment this does not wrap, so switcher can pass 2, where Update
-			// moves no camera.
 			switcher++;
+			switcher = switcher % 3;
 		
 			Camera_Button.SetActive (true);
 			// Retagged so the same trigger cannot restart the stunt.
@@ -170,8 +169,7 @@ public class CollisionTriggering_Script : MonoBehaviour {
 
 		MonoSingleton<Flurry>.Instance.LogEvent ("success");
 
-		// With >=, Level_To_Load can reach MaxLevels + 1.
-		if (StaticVariables.MaxLevels >= PlayerPrefs.GetInt ("Level_To_Load")) {
+		if (StaticVariables.MaxLevels > PlayerPrefs.GetInt ("Level_To_Load")) {
 			PlayerPrefs.SetInt ("Level_To_Load", PlayerPrefs.GetInt ("Level_To_Load") + 1);
 			print ("Level Win Player Pref Incremented");
 		}

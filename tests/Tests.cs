@@ -21,6 +21,9 @@ public class Tests {
 		Assert.Equal ("Untagged", trigger.tag);
 		Assert.False (car.Game_Camera.GetComponent<Follow> ().enabled);
 		Flies_to (1);
+		Program.Enter ("Stunt_Start_Point");
+		Program.Enter ("Stunt_Start_Point");
+		Flies_to (0);
 	}
 
 	[Fact]
@@ -57,6 +60,8 @@ public class Tests {
 		Assert.True (car.Win_Panel.activeSelf);
 		Assert.Equal (StaticVariables.MaxLevels, PlayerPrefs.GetInt ("Level_To_Load"));
 		Assert.Equal (0f, Time.timeScale);
+		car.Success_Calling_Funtion ();
+		Assert.Equal (StaticVariables.MaxLevels, PlayerPrefs.GetInt ("Level_To_Load"));
 	}
 
 	[Fact]
